@@ -1,0 +1,10 @@
+namespace pHixLink.Device
+{
+    /// <summary>
+    /// Whether a configuration has been loaded.
+    /// </summary>
+    public interface IConfigStatus
+    {
+        bool IsConfigLoaded();
+    }
+}

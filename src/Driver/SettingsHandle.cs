@@ -1,0 +1,16 @@
+using System;
+
+using pHixLink.Base;
+using pHixLink.Base.Config.Serial;
+using pHixLink.Base.Data;
+using pHixLink.Base.Capsule;
+using pHixLink.Driver.Fieldbus;
+using pHixLink.Device._VD.Common;
+
+namespace pHixLink.Driver
+{
+	/// <summary>
+	/// Delegate for notify Settings Events.
+	/// </summary>
+	public delegate void SettingsHandle(Object sender, SettingsEventArgs newSetting);
+}
