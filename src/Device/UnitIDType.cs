@@ -1,4 +1,3 @@
-using pHixLink.Base.Code;
 
 namespace pHixLink.Device
 {

@@ -3,9 +3,6 @@ using System.Windows.Controls;
 
 using pHixLink.Base;
 using pHixLink.Base.Config.Serial;
-using pHixLink.Base.Data;
-using pHixLink.Base.Capsule;
-using pHixLink.Driver.Fieldbus;
 
 namespace pHixLink.Driver
 {

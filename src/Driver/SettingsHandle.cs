@@ -2,9 +2,6 @@ using System;
 
 using pHixLink.Base;
 using pHixLink.Base.Config.Serial;
-using pHixLink.Base.Data;
-using pHixLink.Base.Capsule;
-using pHixLink.Driver.Fieldbus;
 using pHixLink.Device._VD.Common;
 
 namespace pHixLink.Driver

@@ -1,6 +1,5 @@
 using pHixLink.Base;
 using pHixLink.Base.Hash;
-using pHixLink.Base.Convert;
 using pHixLink.Base.Config.Serial;
 using System.IO.Ports;
 

@@ -1,6 +1,5 @@
 using pHixLink.Firmware;
 using pHixLink.Base;
-using pHixLink.Base.Convert;
 using pHixLink.Base.Config.Serial;
 using pHixLink.Driver.Serial;
 using pHixLink.Firmware.Download;

@@ -16,11 +16,7 @@ using pHixLink.Base;
 using pHixLink.Device._VD.Modbus;
 using pHixLink.Device.Live;
 using pHixLink.UIComponents.LiveView;
-using pHixLink.Common.Configuration;
-using pHixLink.Device.Modbus;
 using pHixLink.UIComponents.Device;
-using pHixLink.Base.Server;
-using pHixLink.Device.CommunicationInterface;
 using pHixLink.UIComponents.Help;
 
 namespace pHixLink.UIComponents
@@ -92,7 +88,7 @@ namespace pHixLink.UIComponents
                         m_FactorypH4Panel.Visibility = Visibility.Collapsed;
                         m_FactorypH7Panel.Visibility = Visibility.Collapsed;
                     }
-                    else if (pHixpHType == pHElectrodeType.pH4_6)
+                    else if (pHixpHType == pHElectrodeType.ElectrodeType_pH_4_6)
                     {
                         m_FactorypH4Panel.Visibility = Visibility.Visible;
                         m_FactoryRedoxPanel.Visibility = Visibility.Collapsed;

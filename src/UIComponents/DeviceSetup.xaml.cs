@@ -8,18 +8,15 @@ using System.Threading.Tasks;
 
 using pHixLink.Device;
 using pHixLink.Device.Value;
-using pHixLink.Device.CommunicationInterface;
-using pHixLink.Device.Modbus;
+using pHixLink.Device.Live;
 using pHixLink.Device._VD.Modbus;
 using pHixLink.Base;
-using pHixLink.Base.Server;
 using pHixLink.Common;
 
 using pHixLink.UIComponents.UserOptions;
 
 using pHixLink.UIComponents;
 using pHixLink.UIComponents.LiveView;
-using pHixLink.UIComponents.LiveView.OneValue;
 using pHixLink.UIComponents.Device;
 using pHixLink.UIComponents.Help;
 using pHixLink.UIComponents.Firmware;

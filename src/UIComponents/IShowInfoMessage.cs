@@ -1,5 +1,4 @@
 using pHixLink.ProgramUpdate;
-using pHixLink.Device.Info;
 using pHixLink.Device.Value;
 using System;
 using System.Collections.Generic;

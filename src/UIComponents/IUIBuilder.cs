@@ -6,7 +6,6 @@ using pHixLink.Device.ValueValidation;
 using pHixLink.Device._VD;
 using System;
 using System.Collections.Generic;
-using pHixLink.Base.Device;
 
 namespace pHixLink.UIComponents
 {

@@ -1,4 +1,5 @@
 using pHixLink.Base;
+using pHixLink.Base.Time;
 using pHixLink.Base.XML;
 using pHixLink.Device.Value;
 using System;
@@ -831,7 +832,7 @@ namespace pHixLink.Communication.ValueEncoders
             {
                 // The layout step comes before decoding so that swapped device bytes go through
                 // the same path as normal ones.
-                value.DoLayout(layout);
+                value = value.DoLayout(layout);
                 return Decode(value, dataType, emailCharacterSet);
             }
             catch (Exception ex)

@@ -1,6 +1,5 @@
 using System;
 using System.Linq.Expressions;
-using pHixLink.Base.Code;
 using pHixLink.Base.XML;
 using pHixLink.Device.Value;
 using pHixLink.UIComponents;

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using pHixLink.Base.IO;
 using pHixLink.Base.XML;
 using pHixLink.Device._VD;
 

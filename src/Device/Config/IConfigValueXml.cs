@@ -1,5 +1,4 @@
 using System.Linq.Expressions;
-using pHixLink.Base.Code;
 using pHixLink.Base.XML;
 using pHixLink.Device.Value;
 using System.Xml.Linq;

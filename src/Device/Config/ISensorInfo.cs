@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using pHixLink.Base.XML;
 using pHixLink.Device._VD;
 using pHixLink.Device._VD.Modbus;
 using pHixLink.Device.Value;

@@ -1,5 +1,4 @@
 using pHixLink.Device.Application;
-using pHixLink.Device.Translation;
 using pHixLink.Device.Value;
 
 namespace pHixLink.Device.Description

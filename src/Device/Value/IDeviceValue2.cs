@@ -1,5 +1,4 @@
 using System;
-using pHixLink.Base.Code;
 using pHixLink.Communication;
 using pHixLink.Device._VD;
 using pHixLink.Device.Config;

@@ -1,7 +1,6 @@
 using pHixLink.Base.XML;
 using pHixLink.Device.Config;
 using pHixLink.Device.Value;
-using pHixLink.IO.FileManager;
 
 namespace pHixLink.Device._VD
 {

@@ -1,7 +1,6 @@
 // ReSharper disable InconsistentNaming
 
 using pHixLink.Base;
-using pHixLink.Base.Convert;
 using pHixLink.Base.Time;
 using pHixLink.Device.Value;
 

@@ -2,7 +2,6 @@ using System;
 
 using pHixLink.Base;
 using pHixLink.Base.Hash;
-using pHixLink.Base.Convert;
 using pHixLink.Base.Config.Serial;
 using System.IO.Ports;
 

@@ -1,5 +1,4 @@
 using System.Windows;
-using pHixLink.Base.Help;
 
 namespace pHixLink.UIComponents.Help
 {

@@ -1,7 +1,6 @@
 using System.Windows.Controls;
 using pHixLink.Base.UITools;
 using pHixLink.Device;
-using pHixLink.Device.Exceptions;
 using pHixLink.Device.Value;
 using pHixLink.Device.ValueValidation;
 

@@ -1,6 +1,5 @@
 using pHixLink.Device.Config;
 using pHixLink.Device.Value;
-using pHixLink.IO.FileManager;
 
 namespace pHixLink.Device._VD.Common
 {

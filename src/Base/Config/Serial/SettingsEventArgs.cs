@@ -1,0 +1,11 @@
+using System;
+
+namespace pHixLink.Base.Config.Serial
+{
+    /// <summary>
+    /// Changed serial port settings.
+    /// </summary>
+    public class SettingsEventArgs : EventArgs
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace pHixLink.Base.XML
+{
+    /// <summary>
+    /// Content information stored in XML.
+    /// </summary>
+    public interface IContentInfoXml
+    {
+    }
+}

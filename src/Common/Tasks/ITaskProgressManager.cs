@@ -1,0 +1,9 @@
+namespace pHixLink.Common.Tasks
+{
+    /// <summary>
+    /// Reports the progress of a running task.
+    /// </summary>
+    public interface ITaskProgressManager
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace pHixLink.Communication.Network
+{
+    /// <summary>
+    /// The new connection type of a network.
+    /// </summary>
+    public class ConnectionTypeArgs : EventArgs
+    {
+    }
+}

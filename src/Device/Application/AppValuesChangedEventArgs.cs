@@ -1,0 +1,11 @@
+using System;
+
+namespace pHixLink.Device.Application
+{
+    /// <summary>
+    /// Application values that have changed.
+    /// </summary>
+    public class AppValuesChangedEventArgs : EventArgs
+    {
+    }
+}

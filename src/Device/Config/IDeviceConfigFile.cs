@@ -1,0 +1,9 @@
+namespace pHixLink.Device.Config
+{
+    /// <summary>
+    /// A device configuration file.
+    /// </summary>
+    public interface IDeviceConfigFile
+    {
+    }
+}

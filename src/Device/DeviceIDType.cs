@@ -1,0 +1,9 @@
+namespace pHixLink.Device
+{
+    /// <summary>
+    /// The identification of a device.
+    /// </summary>
+    public class DeviceIDType
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace pHixLink.Device
+{
+    /// <summary>
+    /// A hardware version of a device.
+    /// </summary>
+    public class HardwareClass
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace pHixLink.Device
+{
+    /// <summary>
+    /// A firmware version of a device.
+    /// </summary>
+    public class SoftwareClass
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace pHixLink.Device.Value
+{
+    /// <summary>
+    /// A value to write to a device.
+    /// </summary>
+    public class WriteInfo<T>
+    {
+    }
+}

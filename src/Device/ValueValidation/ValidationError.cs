@@ -1,0 +1,9 @@
+namespace pHixLink.Device.ValueValidation
+{
+    /// <summary>
+    /// A failed validation.
+    /// </summary>
+    public class ValidationError
+    {
+    }
+}
