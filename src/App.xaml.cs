@@ -8,7 +8,8 @@ using pHixLink.UIComponents.Backward_Compatibility;
 namespace pHixLink
 {
     /// <summary>
-    /// The start: the user folders, and the import of the older installation's settings when it is due.
+    /// The start: the user folders, the import of the older installation's settings when it is due,
+    /// then the main window.
     /// </summary>
     public partial class App : Application
     {
@@ -21,6 +22,9 @@ namespace pHixLink
 
         public static string AdminModePwd { get; set; } = "";
 
+        /// <summary>
+        /// The program runs on past the import dialog and ends when the main window closes.
+        /// </summary>
         protected override void OnStartup(StartupEventArgs e)
         {
             base.OnStartup(e);
@@ -29,6 +33,9 @@ namespace pHixLink
             {
                 new ConfHistoric_BackwrsComp().ShowDialog();
             }
+            MainWindow = new MainWindow();
+            ShutdownMode = ShutdownMode.OnMainWindowClose;
+            MainWindow.Show();
         }
     }
 }
