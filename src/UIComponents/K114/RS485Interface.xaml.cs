@@ -28,8 +28,9 @@ namespace pHixLink.UIComponents.K114
             m_MainFunctionHandler = MainFunctionHandler;
             m_ViewMode = viewMode;
 
-            m_ComPort.ItemsSource = SerialPort.GetPortNames();
-            m_ComPort.SelectedItem = SerialPort.GetPortNames().FirstOrDefault();
+            var ports = SerialPort.GetPortNames();
+            m_ComPort.ItemsSource = ports;
+            m_ComPort.SelectedItem = ports.FirstOrDefault();
             m_BaudRate.ItemsSource = Enum.GetValues(typeof(Com_BaudRate)).Cast<Com_BaudRate>().Select(baudRate => (int)baudRate).ToList();
             m_BaudRate.SelectedItem = (int)Com_BaudRate._9600;
             m_Parity.ItemsSource = Enum.GetValues(typeof(Com_Parity));
