@@ -22,6 +22,8 @@ namespace pHixLink.Tests
                 (1.5f, ValueDataType.F32),
                 (-2.25, ValueDataType.F64),
                 ("pH 7", ValueDataType.STR16),
+                ("pH high", ValueDataType.STR34),
+                ("pump@plant.example", ValueDataType.EMAILSENDERTEXT136),
                 ("192.168.1.10", ValueDataType.U32IPV4),
                 ("0A0B0C0D0E0F", ValueDataType.Array6B),
                 (new DateTime(2024, 5, 6, 7, 8, 9, DateTimeKind.Local), ValueDataType.U32TIME_Y1970),
@@ -129,8 +131,8 @@ namespace pHixLink.Tests
             error = Assert.Throws<Exception>(() => ((byte[])null).Decode(ValueDataType.U16, LayoutType.Normal));
             Assert.Contains("Value is null", error.Message);
 
-            error = Assert.Throws<Exception>(() => "text".Encode(ValueDataType.STR34, LayoutType.Normal));
-            Assert.Contains("No known length for tag = STR34", error.Message);
+            error = Assert.Throws<Exception>(() => ValueDataType._HasNoDataType.Length());
+            Assert.Contains("No known length for tag = _HasNoDataType", error.Message);
         }
     }
 }

@@ -1127,6 +1127,13 @@ namespace pHixLink.Communication.ValueEncoders
                     case ValueDataType.STR32:
                         return 16 * 1;
 
+                    case ValueDataType.STR34E:
+                    case ValueDataType.STR34S:
+                    case ValueDataType.STR34Q:
+                    case ValueDataType.STR34W1252:
+                    case ValueDataType.STR34:
+                        return 17 * 1;
+
                     case ValueDataType.STR64E:
                     case ValueDataType.STR64S:
                     case ValueDataType.STR64Q:
@@ -1149,6 +1156,13 @@ namespace pHixLink.Communication.ValueEncoders
                     case ValueDataType.STR128W1252rec:
                         return 64 * 1;
 
+                    case ValueDataType.STR160E:
+                    case ValueDataType.STR160S:
+                    case ValueDataType.STR160Q:
+                    case ValueDataType.STR160W1252:
+                    case ValueDataType.STR160:
+                        return 80 * 1;
+
                     case ValueDataType.STR240E:
                     case ValueDataType.STR240S:
                     case ValueDataType.STR240Q:
@@ -1156,6 +1170,15 @@ namespace pHixLink.Communication.ValueEncoders
                     case ValueDataType.STR240:
                         // STR240 types are 240 words, so Length gives 480 bytes for them.
                         return 240 * 1;
+
+                    case ValueDataType.EMAILSENDERTEXT136:
+                        return 68 * 1;
+
+                    case ValueDataType.EMAILSUBJECTTEXT100:
+                        return 50 * 1;
+
+                    case ValueDataType.EMAILBODYTEXT240:
+                        return 120 * 1;
 
                     default:
                         // Any tag not listed has no size, and both Length and StringLength fail

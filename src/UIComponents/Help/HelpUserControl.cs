@@ -1,4 +1,3 @@
-using System;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
@@ -29,7 +28,7 @@ namespace pHixLink.UIComponents.Help
 
         public void Help_Click2(object sender, RoutedEventArgs e)
         {
-            throw new NotSupportedException();
+            HelpView.ShowFor(this);
         }
     }
 }
