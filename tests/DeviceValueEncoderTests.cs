@@ -19,6 +19,7 @@ namespace pHixLink.Tests
                 ((UInt16)0x1234, ValueDataType.U16),
                 ((UInt32)0x12345678, ValueDataType.U32),
                 ((Int16)(-2), ValueDataType.S16),
+                (-5000000000L, ValueDataType.S64),
                 (1.5f, ValueDataType.F32),
                 (-2.25, ValueDataType.F64),
                 ("pH 7", ValueDataType.STR16),
@@ -36,6 +37,8 @@ namespace pHixLink.Tests
             }
             Assert.Equal(new byte[] { 0x12, 0x34 }, ((UInt16)0x1234).Encode(ValueDataType.U16, LayoutType.SwapAll));
             Assert.Equal(new byte[6], ValueDataType.Array6B.Default().Encode(ValueDataType.Array6B, LayoutType.Normal));
+            Assert.Equal(0, ValueDataType.S32.Default());
+            Assert.Equal(0L, ValueDataType.S64.Default());
             Assert.Equal("a_x005F_xb_x0001_", "a_xb\u0001".EncodeXML(ValueDataType.STR16));
         }
 
@@ -114,6 +117,7 @@ namespace pHixLink.Tests
             Assert.Equal((UInt16)500, "500".ToValue(ValueDataType.U16));
             Assert.Equal((byte)44, "300".ToValue(ValueDataType.U8));
             Assert.Equal((sbyte)-56, "200".ToValue(ValueDataType.S8));
+            Assert.Equal(-5000000000L, "-5000000000".ToValue(ValueDataType.S64));
             Assert.Equal("Tank 1", "Tank 1".ToValue(ValueDataType.STR16W1252));
             Assert.Equal(DateTimeKind.Local, ((DateTime)"2024-05-06 07:08:09".ToValue(ValueDataType.U32TIME_Y1970_UTC)).Kind);
             Assert.Throws<Exception>(() => "1.2.3.4".ToValue(ValueDataType.U32IPV4));

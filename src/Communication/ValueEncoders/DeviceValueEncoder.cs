@@ -62,6 +62,12 @@ namespace pHixLink.Communication.ValueEncoders
                     case ValueDataType.S16:
                         return (Int16)0;
 
+                    case ValueDataType.S32:
+                        return (Int32)0;
+
+                    case ValueDataType.S64:
+                        return (Int64)0;
+
                     case ValueDataType.F32:
                         return (float)0;
 
@@ -439,6 +445,10 @@ namespace pHixLink.Communication.ValueEncoders
                         value = CorrectTypeIfNotTheSame(value, dataType, typeof(Int32));
                         return BitConverter.GetBytes((Int32)value);
 
+                    case ValueDataType.S64:
+                        value = CorrectTypeIfNotTheSame(value, dataType, typeof(Int64));
+                        return BitConverter.GetBytes((Int64)value);
+
                     case ValueDataType.F32:
                         value = CorrectTypeIfNotTheSame(value, dataType, typeof(Single));
                         return BitConverter.GetBytes((Single)value);
@@ -720,6 +730,9 @@ namespace pHixLink.Communication.ValueEncoders
                     case ValueDataType.S32:
                         res = (BitConverter.ToInt32(value, 0));
                         break;
+                    case ValueDataType.S64:
+                        res = (BitConverter.ToInt64(value, 0));
+                        break;
                     case ValueDataType.F32:
                         res = (BitConverter.ToSingle(value, 0));
                         break;
@@ -891,6 +904,9 @@ namespace pHixLink.Communication.ValueEncoders
 
                     case ValueDataType.S32:
                         return Convert.ToInt32(value);
+
+                    case ValueDataType.S64:
+                        return Convert.ToInt64(value);
 
                     case ValueDataType.F32:
                         return Convert.ToSingle(value);
