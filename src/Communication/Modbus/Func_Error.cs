@@ -15,6 +15,6 @@ namespace pHixLink.Communication.Modbus
         No33        = 161, 
         No48        = 176,
         No69        = 197,
-        No73        = 223,
+        No73        = 201,
    }
 }

@@ -85,7 +85,7 @@ namespace pHixLink.Device.Application
         LowLimit = (1 << ((int)ViewTypeOffset.ShiftOffset + 1)),
         HighLimit = (1 << ((int)ViewTypeOffset.ShiftOffset + 2)),
 
-        CommunicationSetup = (1 << ((int)ViewTypeOffset.ShiftOffset + 5)) | (1 << ((int)ViewTypeOffset.ShiftOffset + 6)),
+        CommunicationSetup = (1 << ((int)ViewTypeOffset.ShiftOffset + 3)),
 
         LogBits = (1 << ((int)ViewTypeOffset.ShiftOffset + 4)),
 
