@@ -101,9 +101,8 @@ namespace pHixLink.UIComponents
                         m_FactorypH4Panel.Visibility = Visibility.Collapsed;
                     }
 
-                    // Not awaited, so the constructor returns before the button loop runs; an
-                    // exception thrown inside this async void method is not caught by the
-                    // constructor's catch.
+                    // Not awaited, so the constructor returns before the button loop runs; the
+                    // method logs its own errors, as the constructor's catch does not see them.
                     InitLiveCommandsAsync();
                 }
                 else
@@ -166,7 +165,7 @@ namespace pHixLink.UIComponents
             }
             catch (Exception e)
             {
-                throw new Exception(LogMessageTool.ToInitErrorText(e, this.ToString(), null));
+                Base.ProgramLogCSVFileClass.AddFuncLog(true, this.ToString(), "InitLiveCommandsAsync()", e);
             }
 
 

@@ -84,7 +84,7 @@ namespace pHixLink.UIComponents
         /// Opens the RS485 setup; the device is disconnected from the network first, so the setup
         /// dialog has the interface to itself.
         /// </summary>
-        private void buttonRS485_Click_1(object sender, RoutedEventArgs e)
+        private async void buttonRS485_Click_1(object sender, RoutedEventArgs e)
         {
             // The wait cursor must be stopped on both the success and the error path, because the
             // modal dialog blocks until it is closed.
@@ -103,9 +103,9 @@ namespace pHixLink.UIComponents
 
                 if (m_VD.IsConnectedToNetwork() == true)
                 {
-                    // Not awaited, so the disconnect may still be running when the RS485 window is
-                    // created.
-                    m_VD.DisconnectFromNetworkAsync();
+                    // Awaited, so the disconnect has ended, or failed into the catch below, before
+                    // the RS485 window is created.
+                    await m_VD.DisconnectFromNetworkAsync();
                 }
                 RS485Interface rs485Interface = new RS485Interface(m_VD, AttachedMainFunctionHandler, ViewModeType.ServiceMode);
                 // Closing the owning window before ShowDialog leaves only the RS485 dialog open.

@@ -81,12 +81,14 @@ namespace pHixLink.UIComponents.Backward_Compatibility
                     w.Stop();
                 }
                 // Close is reached only without an exception; on failure the dialog stays open and
-                // the error is swallowed.
+                // the error is logged and shown.
                 this.Close();
             }
-            catch (Exception)
+            catch (Exception exc)
             {
                 w.Stop();
+                ProgramLogCSVFileClass.AddFuncLog(true, this.ToString(), "m_ImportButton_Click()", exc);
+                MessageBox.Show(this, exc.Message);
             }
         }
         /// <summary>
