@@ -7,26 +7,6 @@ using pHixLink.Device.Value;
 namespace pHixLink.Device.Value
 {
     /// <summary>
-    /// A value slot with dirty tracking. Device-side and user-side updates are separate calls.
-    /// </summary>
-    public interface IValueCell : ITrackedValue
-    {
-        ConfigurationType ConfigType { get; }
-
-        bool IsConfig();
-
-        void MarkSuccessfullySyncedToDevice();
-
-        void Reset();
-
-        object GetCurrentValue();
-
-        bool UpdateValueFromDeviceSide(object value);
-
-        bool UpdateValueFromUserSide(object value);
-    }
-
-    /// <summary>
     /// Describes one device value: ID, data kind, communication, default, limits and the firmware
     /// that supports it.
     /// </summary>
