@@ -63,7 +63,7 @@ namespace pHixLink.Communication.ValueEncoders
                         return (Int16)0;
 
                     case ValueDataType.S32:
-                        return (Int32)0;
+                        return 0;
 
                     case ValueDataType.S64:
                         return (Int64)0;
@@ -691,8 +691,7 @@ namespace pHixLink.Communication.ValueEncoders
                     case ValueDataType.U32TIME_Y1970_UTC:
                         // The device value is read as UTC and turned into local time, so callers
                         // get local time for both 1970 tags.
-                        var datetimeUTC = BitConverter.ToUInt32(value, 0).Convert1970SecToTime(TimeType.UTC).ToLocalTime();
-                        res = datetimeUTC;
+                        res = BitConverter.ToUInt32(value, 0).Convert1970SecToTime(TimeType.UTC).ToLocalTime();
                         break;
 
                     case ValueDataType.U32TIME_Y2000:
@@ -878,7 +877,7 @@ namespace pHixLink.Communication.ValueEncoders
                     case ValueDataType.U16:
                     case ValueDataType.U16DORDEREX_SN:
                     case ValueDataType.B16:
-                        return (UInt16)Convert.ToUInt16(value);
+                        return Convert.ToUInt16(value);
 
                     case ValueDataType.U32TIME_Y2000:
                     case ValueDataType.U32TIME_Y1970:

@@ -32,8 +32,7 @@ namespace pHixLink.UIComponents.AdminMode
         /// </summary>
         private void m_SetAdminBtn_Click_1(object sender, RoutedEventArgs e)
         {
-            UserAdminMode r = new UserAdminMode();
-            r.ShowDialog();
+            new UserAdminMode().ShowDialog();
         }
     }
 }
