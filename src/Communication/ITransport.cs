@@ -16,7 +16,7 @@ namespace pHixLink.Communication
         /// Waits up to rxWaitFirstCharTime for the first byte and needs at least rxMinChars before
         /// a reply counts.
         /// </summary>
-        Task<byte[]> SendRequestAsync(byte[] data, int expectedReplayByteSize, Time_ms rxWaitFirstCharTime, CharLength rxMinChars, CancellationToken cancelToken);
+        Task<byte[]> SendRequestAsync(byte[] data, int expectedReplyByteSize, Time_ms rxWaitFirstCharTime, CharLength rxMinChars, CancellationToken cancelToken);
         Task<IAsyncTaskController> RequestConnectToNetworkAsync(Dictionary<string, object> networkDetails, CancellationToken cancelToken);
         event EventHandler ConnectedStateChanged;
         /// <summary>

@@ -151,12 +151,12 @@ namespace pHixLink.UIComponents
                     }
 
                     // Hide panels, if panel have to be hide
-                    foreach (var cm in (from item in LiveCommandButtons
-                                        group item by item.Value.UIPanel into byPanel
-                                        where byPanel.Any(obj => obj.Key.Visibility == Visibility.Visible) == false
-                                        select byPanel))
+                    foreach (var panelGroup in (from item in LiveCommandButtons
+                                                group item by item.Value.UIPanel into byPanel
+                                                where byPanel.Any(obj => obj.Key.Visibility == Visibility.Visible) == false
+                                                select byPanel))
                     {
-                        cm.Key.Visibility = Visibility.Collapsed;
+                        panelGroup.Key.Visibility = Visibility.Collapsed;
                     }
                 }
 

@@ -102,9 +102,9 @@ namespace pHixLink.UIComponents
         {
             // The window reference is kept, because this control is gone from it after Close and
             // cannot be used to look it up again.
-            Window DeviceFunctionsWindow = Window.GetWindow(this);
+            Window DeviceSetupWindow = Window.GetWindow(this);
 
-            DeviceFunctionsWindow.Close();
+            DeviceSetupWindow.Close();
 
 
             if (AttachedMainFunctionHandler == null)
@@ -115,20 +115,20 @@ namespace pHixLink.UIComponents
             {
                 throw new Exception("m_VD is null");
             }
-            FunctionElectrodeType ElectrodeType = new FunctionElectrodeType(m_VD, new HelpView("page12845095.html" ));
-            ElectrodeType.WindowStartupLocation = WindowStartupLocation.CenterScreen;
+            FunctionElectrodeType ElectrodeTypeWindow = new FunctionElectrodeType(m_VD, new HelpView("page12845095.html" ));
+            ElectrodeTypeWindow.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             // Only an accepted dialog that chose a reset command sends it; cancelling or choosing
             // None sends nothing.
-            bool? ret = ElectrodeType.ShowDialog();
+            bool? ret = ElectrodeTypeWindow.ShowDialog();
             if ((ret.HasValue == true) && (ret == true))
             {
-                if (ElectrodeType.ElectrodeFactoryReset != LiveCommandsEnum.None)
+                if (ElectrodeTypeWindow.ElectrodeFactoryReset != LiveCommandsEnum.None)
                 {
                     // Not awaited; the command runs after this handler returns.
-                    AttachedMainFunctionHandler.DoLiveCommandAsync(m_VD, ElectrodeType.ElectrodeFactoryReset, null);
+                    AttachedMainFunctionHandler.DoLiveCommandAsync(m_VD, ElectrodeTypeWindow.ElectrodeFactoryReset, null);
                 }
             }
-            DeviceFunctionsWindow.Close();
+            DeviceSetupWindow.Close();
         }
 
         private void buttonChgFirmware_Click_1(object sender, RoutedEventArgs e)

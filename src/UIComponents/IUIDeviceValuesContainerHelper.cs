@@ -186,10 +186,9 @@ namespace pHixLink.UIComponents
 
         /// <summary>
         /// Binds a unit-type text box to one value and to the device value that holds its unit
-        /// type. The parameter is named valueIDs but takes a single ID, unlike the array overloads
-        /// of RegisterUI_ValueTextBox.
+        /// type.
         /// </summary>
-        void RegisterUI_ValueTextBoxUniType(ValueTextBoxUnitType uiElement, pHixLink.Device.Value.DeviceValueID valueIDs, pHixLink.Device.Value.DeviceValueID unitType);
+        void RegisterUI_ValueTextBoxUniType(ValueTextBoxUnitType uiElement, pHixLink.Device.Value.DeviceValueID valueID, pHixLink.Device.Value.DeviceValueID unitType);
         /// <summary>
         /// Registers the UI_ value textboxes scale.
         /// </summary>

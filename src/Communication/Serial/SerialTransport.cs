@@ -63,14 +63,14 @@ namespace pHixLink.Communication.Serial
             return Task.CompletedTask;
         }
 
-        public async Task<byte[]> SendRequestAsync(byte[] data, int expectedReplayByteSize, Time_ms rxWaitFirstCharTime, CharLength rxMinChars, CancellationToken cancelToken)
+        public async Task<byte[]> SendRequestAsync(byte[] data, int expectedReplyByteSize, Time_ms rxWaitFirstCharTime, CharLength rxMinChars, CancellationToken cancelToken)
         {
             await FlushRxTxBuffersAsync(cancelToken);
             if (!m_Port.WriteRaw(data))
             {
                 throw new IOException("Writing to " + m_Port.PortName + " failed");
             }
-            return await ReadInputAsync(expectedReplayByteSize, rxWaitFirstCharTime, false, rxMinChars, cancelToken);
+            return await ReadInputAsync(expectedReplyByteSize, rxWaitFirstCharTime, false, rxMinChars, cancelToken);
         }
 
         /// <summary>

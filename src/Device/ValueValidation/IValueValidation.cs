@@ -11,7 +11,7 @@ namespace pHixLink.Device.ValueValidation
 	{
 		Boolean IsValidationForThis(DeviceValueID ID);
 
-		String Validate(DeviceValueID id, Object valueToValidate, IDeviceValueSupplier D_VS);
+		String Validate(DeviceValueID id, Object valueToValidate, IDeviceValueSupplier DV_S);
 
 		String GetErrorText(DeviceValueID ID);
 	}
